@@ -13,7 +13,7 @@ namespace BallisticCalculator
         /// mAngleUnits, whatever the unit system.
         /// </summary>
         private bool mImperial = true;
-        private Units.Angle.Unit mAngleUnits = Units.Angle.Unit.MOADot;
+        private Units.Angle.Unit mAngleUnits = Units.Angle.Unit.MilDot;
 
         public BallisticInfoListControl()
         {
@@ -72,10 +72,10 @@ namespace BallisticCalculator
 
                     if (mImperial)
                     {
-                        item.SubItems.Add(info.Range.ToString(Units.Distance.Unit.Yards, true, 0));
+                        item.SubItems.Add(info.Range.ToString(Units.Distance.Unit.Yard, true, 0));
                         item.SubItems.Add(info.BulletVelocity.ToString(Units.Velocity.Unit.FeetPerSecond, true, 1));
                         item.SubItems.Add(info.BulletEnergy.ToString(Units.Energy.Unit.FootPounds, true, 0));
-                        item.SubItems.Add(info.Path.ToString(Units.Distance.Unit.Inches, false, 2));
+                        item.SubItems.Add(info.Path.ToString(Units.Distance.Unit.Inch, false, 2));
                         // The first entry never shows hold or windage correction. The update
                         // branch, which uses index == 0, and AddOneItemToString must follow the
                         // same rule.
@@ -87,7 +87,7 @@ namespace BallisticCalculator
                         {
                             item.SubItems.Add(info.Hold.ToString(mAngleUnits, false, 2));
                         }
-                        item.SubItems.Add(info.Windage.ToString(Units.Distance.Unit.Inches, false, 2));
+                        item.SubItems.Add(info.Windage.ToString(Units.Distance.Unit.Inch, false, 2));
                         if (first)
                         {
                             item.SubItems.Add("");
@@ -100,10 +100,10 @@ namespace BallisticCalculator
                     }
                     else
                     {
-                        item.SubItems.Add(info.Range.ToString(Units.Distance.Unit.Meters, true, 0));
+                        item.SubItems.Add(info.Range.ToString(Units.Distance.Unit.Meter, true, 0));
                         item.SubItems.Add(info.BulletVelocity.ToString(Units.Velocity.Unit.MetersPerSecond, true, 1));
                         item.SubItems.Add(info.BulletEnergy.ToString(Units.Energy.Unit.Joules, true, 0));
-                        item.SubItems.Add(info.Path.ToString(Units.Distance.Unit.Centimeters, false, 2));
+                        item.SubItems.Add(info.Path.ToString(Units.Distance.Unit.Centimeter, false, 2));
                         if (first)
                         {
                             item.SubItems.Add("");
@@ -112,7 +112,7 @@ namespace BallisticCalculator
                         {
                             item.SubItems.Add(info.Hold.ToString(mAngleUnits, false, 2));
                         }
-                        item.SubItems.Add(info.Windage.ToString(Units.Distance.Unit.Centimeters, false, 2));
+                        item.SubItems.Add(info.Windage.ToString(Units.Distance.Unit.Centimeter, false, 2));
                         if (first)
                         {
                             item.SubItems.Add("");
@@ -149,10 +149,10 @@ namespace BallisticCalculator
 
                     if (mImperial)
                     {
-                        item.SubItems[1].Text = info.Range.ToString(Units.Distance.Unit.Yards, true, 0);
+                        item.SubItems[1].Text = info.Range.ToString(Units.Distance.Unit.Yard, true, 0);
                         item.SubItems[2].Text = info.BulletVelocity.ToString(Units.Velocity.Unit.FeetPerSecond, true, 1);
                         item.SubItems[3].Text = info.BulletEnergy.ToString(Units.Energy.Unit.FootPounds, true, 0);
-                        item.SubItems[4].Text = info.Path.ToString(Units.Distance.Unit.Inches, false, 2);
+                        item.SubItems[4].Text = info.Path.ToString(Units.Distance.Unit.Inch, false, 2);
                         if (index == 0)
                         {
                             item.SubItems[5].Text = "";
@@ -161,7 +161,7 @@ namespace BallisticCalculator
                         {
                             item.SubItems[5].Text = info.Hold.ToString(mAngleUnits, false, 2);
                         }
-                        item.SubItems[6].Text = info.Windage.ToString(Units.Distance.Unit.Inches, false, 2);
+                        item.SubItems[6].Text = info.Windage.ToString(Units.Distance.Unit.Inch, false, 2);
                         if (index == 0)
                         {
                             item.SubItems[7].Text = "";
@@ -174,10 +174,10 @@ namespace BallisticCalculator
                     }
                     else
                     {
-                        item.SubItems[1].Text = info.Range.ToString(Units.Distance.Unit.Meters, true, 0);
+                        item.SubItems[1].Text = info.Range.ToString(Units.Distance.Unit.Meter, true, 0);
                         item.SubItems[2].Text = info.BulletVelocity.ToString(Units.Velocity.Unit.MetersPerSecond, true, 1);
                         item.SubItems[3].Text = info.BulletEnergy.ToString(Units.Energy.Unit.Joules, true, 0);
-                        item.SubItems[4].Text = info.Path.ToString(Units.Distance.Unit.Centimeters, false, 2);
+                        item.SubItems[4].Text = info.Path.ToString(Units.Distance.Unit.Centimeter, false, 2);
                         if (index == 0)
                         {
                             item.SubItems[5].Text = "";
@@ -186,7 +186,7 @@ namespace BallisticCalculator
                         {
                             item.SubItems[5].Text = info.Hold.ToString(mAngleUnits, false, 2);
                         }
-                        item.SubItems[6].Text = info.Windage.ToString(Units.Distance.Unit.Centimeters, false, 2);
+                        item.SubItems[6].Text = info.Windage.ToString(Units.Distance.Unit.Centimeter, false, 2);
                         if (index == 0)
                         {
                             item.SubItems[7].Text = "";
@@ -276,17 +276,17 @@ namespace BallisticCalculator
 
         private void anglesMDotToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            AngleUnit = Units.Angle.Unit.MOADot;
+            AngleUnit = Units.Angle.Unit.MilDot;
         }
 
         private void anglesMilToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            AngleUnit = Units.Angle.Unit.MIL;
+            AngleUnit = Units.Angle.Unit.Mil;
         }
 
         private void anglesAMilToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            AngleUnit = Units.Angle.Unit.MILADot;
+            AngleUnit = Units.Angle.Unit.AMil;
         }
 
         private void AddOneItemToString(StringBuilder b, int index)
@@ -306,23 +306,23 @@ namespace BallisticCalculator
 
             if (mImperial)
             {
-                range = info.Range.Get(Units.Distance.Unit.Yards);
+                range = info.Range.Get(Units.Distance.Unit.Yard);
                 velocity = info.BulletVelocity.Get(Units.Velocity.Unit.FeetPerSecond);
                 energy = info.BulletEnergy.Get(Units.Energy.Unit.FootPounds);
-                path = info.Path.Get(Units.Distance.Unit.Inches);
+                path = info.Path.Get(Units.Distance.Unit.Inch);
                 hold = info.Hold.Get(mAngleUnits);
-                windage = info.Windage.Get(Units.Distance.Unit.Inches);
+                windage = info.Windage.Get(Units.Distance.Unit.Inch);
                 windageAdj = info.WindageCorrection.Get(mAngleUnits);
                 opw = info.OptimalGameWeight.Get(Units.Weight.Unit.Pounds);
             }
             else
             {
-                range = info.Range.Get(Units.Distance.Unit.Meters);
+                range = info.Range.Get(Units.Distance.Unit.Meter);
                 velocity = info.BulletVelocity.Get(Units.Velocity.Unit.MetersPerSecond);
                 energy = info.BulletEnergy.Get(Units.Energy.Unit.Joules);
-                path = info.Path.Get(Units.Distance.Unit.Centimeters);
+                path = info.Path.Get(Units.Distance.Unit.Centimeter);
                 hold = info.Hold.Get(mAngleUnits);
-                windage = info.Windage.Get(Units.Distance.Unit.Centimeters);
+                windage = info.Windage.Get(Units.Distance.Unit.Centimeter);
                 windageAdj = info.WindageCorrection.Get(mAngleUnits);
                 opw = info.OptimalGameWeight.Get(Units.Weight.Unit.Kilograms);
             }

@@ -99,7 +99,7 @@ namespace BallisticCalculator
                     double range;
                     // The range unit must match the one Fill uses for the X values, or the window
                     // test compares yards with metres.
-                    range = list[i].Range.Get(mImperial ? MathEx.ExternalBallistic.Units.Distance.Unit.YRD : MathEx.ExternalBallistic.Units.Distance.Unit.M);
+                    range = list[i].Range.Get(mImperial ? MathEx.ExternalBallistic.Units.Distance.Unit.Yard : MathEx.ExternalBallistic.Units.Distance.Unit.Meter);
 
                     bool ignore=false;
 
@@ -113,7 +113,7 @@ namespace BallisticCalculator
                         switch (mDisplay)
                         {
                             case DisplayInfo.Energy:
-                                val = list[i].BulletEnergy.Get(mImperial ? MathEx.ExternalBallistic.Units.Energy.Unit.FPS : MathEx.ExternalBallistic.Units.Energy.Unit.J);
+                                val = list[i].BulletEnergy.Get(mImperial ? MathEx.ExternalBallistic.Units.Energy.Unit.FootPounds : MathEx.ExternalBallistic.Units.Energy.Unit.Joules);
                                 break;
                             case DisplayInfo.Hold:
                                 // Hold and WindageAdj drop the first row here and in Fill alike;
@@ -123,16 +123,16 @@ namespace BallisticCalculator
                                 val = list[i].Hold.Get(mAngleUnit);
                                 break;
                             case DisplayInfo.OptimalGameWeight:
-                                val = list[i].OptimalGameWeight.Get(mImperial ? MathEx.ExternalBallistic.Units.Weight.Unit.LB : MathEx.ExternalBallistic.Units.Weight.Unit.KG);
+                                val = list[i].OptimalGameWeight.Get(mImperial ? MathEx.ExternalBallistic.Units.Weight.Unit.Pounds : MathEx.ExternalBallistic.Units.Weight.Unit.Kilograms);
                                 break;
                             case DisplayInfo.Path:
-                                val = list[i].Path.Get(mImperial ? MathEx.ExternalBallistic.Units.Distance.Unit.IN : MathEx.ExternalBallistic.Units.Distance.Unit.CM);
+                                val = list[i].Path.Get(mImperial ? MathEx.ExternalBallistic.Units.Distance.Unit.Inch : MathEx.ExternalBallistic.Units.Distance.Unit.Centimeter);
                                 break;
                             case DisplayInfo.Velocity:
-                                val = list[i].BulletVelocity.Get(mImperial ? MathEx.ExternalBallistic.Units.Velocity.Unit.FPS : MathEx.ExternalBallistic.Units.Velocity.Unit.MPS);
+                                val = list[i].BulletVelocity.Get(mImperial ? MathEx.ExternalBallistic.Units.Velocity.Unit.FeetPerSecond : MathEx.ExternalBallistic.Units.Velocity.Unit.MetersPerSecond);
                                 break;
                             case DisplayInfo.Windage:
-                                val = list[i].Windage.Get(mImperial ? MathEx.ExternalBallistic.Units.Distance.Unit.IN : MathEx.ExternalBallistic.Units.Distance.Unit.CM);
+                                val = list[i].Windage.Get(mImperial ? MathEx.ExternalBallistic.Units.Distance.Unit.Inch : MathEx.ExternalBallistic.Units.Distance.Unit.Centimeter);
                                 break;
                             case DisplayInfo.WindageAdj:
                                 // Skips the first row for the same reason as Hold; this must match
@@ -305,7 +305,7 @@ namespace BallisticCalculator
                 PointPairList graphData = new PointPairList();
 
                 // add items from output to graph
-                MathEx.ExternalBallistic.Units.Distance.Unit rangeUnit = this.mImperial ? MathEx.ExternalBallistic.Units.Distance.Unit.YRD : MathEx.ExternalBallistic.Units.Distance.Unit.M;
+                MathEx.ExternalBallistic.Units.Distance.Unit rangeUnit = this.mImperial ? MathEx.ExternalBallistic.Units.Distance.Unit.Yard : MathEx.ExternalBallistic.Units.Distance.Unit.Meter;
 
                 for (int i = 0; i < list.Count; i++)
                 {
@@ -317,8 +317,8 @@ namespace BallisticCalculator
                     switch (this.mDisplay)
                     {
                         case DisplayInfo.Energy:
-                            val = list[i].BulletEnergy.Get(this.mImperial ? MathEx.ExternalBallistic.Units.Energy.Unit.FPS : MathEx.ExternalBallistic.Units.Energy.Unit.J);
-                            valStr = list[i].BulletEnergy.ToString(this.mImperial ? MathEx.ExternalBallistic.Units.Energy.Unit.FPS : MathEx.ExternalBallistic.Units.Energy.Unit.J, true, 0);
+                            val = list[i].BulletEnergy.Get(this.mImperial ? MathEx.ExternalBallistic.Units.Energy.Unit.FootPounds : MathEx.ExternalBallistic.Units.Energy.Unit.Joules);
+                            valStr = list[i].BulletEnergy.ToString(this.mImperial ? MathEx.ExternalBallistic.Units.Energy.Unit.FootPounds : MathEx.ExternalBallistic.Units.Energy.Unit.Joules, true, 0);
                             break;
                         case DisplayInfo.Hold:
                             ignore = (i == 0);
@@ -326,20 +326,20 @@ namespace BallisticCalculator
                             valStr = list[i].Hold.ToString(this.mAngleUnit, false, 2);
                             break;
                         case DisplayInfo.OptimalGameWeight:
-                            val = list[i].OptimalGameWeight.Get(this.mImperial ? MathEx.ExternalBallistic.Units.Weight.Unit.LB : MathEx.ExternalBallistic.Units.Weight.Unit.KG);
-                            valStr = list[i].OptimalGameWeight.ToString(this.mImperial ? MathEx.ExternalBallistic.Units.Weight.Unit.LB : MathEx.ExternalBallistic.Units.Weight.Unit.KG, true, 0);
+                            val = list[i].OptimalGameWeight.Get(this.mImperial ? MathEx.ExternalBallistic.Units.Weight.Unit.Pounds : MathEx.ExternalBallistic.Units.Weight.Unit.Kilograms);
+                            valStr = list[i].OptimalGameWeight.ToString(this.mImperial ? MathEx.ExternalBallistic.Units.Weight.Unit.Pounds : MathEx.ExternalBallistic.Units.Weight.Unit.Kilograms, true, 0);
                             break;
                         case DisplayInfo.Path:
-                            val = list[i].Path.Get(this.mImperial ? MathEx.ExternalBallistic.Units.Distance.Unit.IN : MathEx.ExternalBallistic.Units.Distance.Unit.CM);
-                            valStr = list[i].Path.ToString(this.mImperial ? MathEx.ExternalBallistic.Units.Distance.Unit.IN : MathEx.ExternalBallistic.Units.Distance.Unit.CM, false, 2);
+                            val = list[i].Path.Get(this.mImperial ? MathEx.ExternalBallistic.Units.Distance.Unit.Inch : MathEx.ExternalBallistic.Units.Distance.Unit.Centimeter);
+                            valStr = list[i].Path.ToString(this.mImperial ? MathEx.ExternalBallistic.Units.Distance.Unit.Inch : MathEx.ExternalBallistic.Units.Distance.Unit.Centimeter, false, 2);
                             break;
                         case DisplayInfo.Velocity:
-                            val = list[i].BulletVelocity.Get(this.mImperial ? MathEx.ExternalBallistic.Units.Velocity.Unit.FPS : MathEx.ExternalBallistic.Units.Velocity.Unit.MPS);
-                            valStr = list[i].BulletVelocity.ToString(this.mImperial ? MathEx.ExternalBallistic.Units.Velocity.Unit.FPS : MathEx.ExternalBallistic.Units.Velocity.Unit.MPS, true, 0);
+                            val = list[i].BulletVelocity.Get(this.mImperial ? MathEx.ExternalBallistic.Units.Velocity.Unit.FeetPerSecond : MathEx.ExternalBallistic.Units.Velocity.Unit.MetersPerSecond);
+                            valStr = list[i].BulletVelocity.ToString(this.mImperial ? MathEx.ExternalBallistic.Units.Velocity.Unit.FeetPerSecond : MathEx.ExternalBallistic.Units.Velocity.Unit.MetersPerSecond, true, 0);
                             break;
                         case DisplayInfo.Windage:
-                            val = list[i].Windage.Get(this.mImperial ? MathEx.ExternalBallistic.Units.Distance.Unit.IN : MathEx.ExternalBallistic.Units.Distance.Unit.CM);
-                            valStr = list[i].Windage.ToString(this.mImperial ? MathEx.ExternalBallistic.Units.Distance.Unit.IN : MathEx.ExternalBallistic.Units.Distance.Unit.CM, false, 2);
+                            val = list[i].Windage.Get(this.mImperial ? MathEx.ExternalBallistic.Units.Distance.Unit.Inch : MathEx.ExternalBallistic.Units.Distance.Unit.Centimeter);
+                            valStr = list[i].Windage.ToString(this.mImperial ? MathEx.ExternalBallistic.Units.Distance.Unit.Inch : MathEx.ExternalBallistic.Units.Distance.Unit.Centimeter, false, 2);
                             break;
                         case DisplayInfo.WindageAdj:
                             ignore = (i == 0);

@@ -13,7 +13,7 @@ namespace BallisticCalculator
         /// Unlike the weight control, the constructor never sets Value, so this initializer decides
         /// which unit the first switch converts from.
         /// </summary>
-        private Velocity.Unit mOldUnit = Velocity.Unit.feetPerSecond;
+        private Velocity.Unit mOldUnit = Velocity.Unit.FeetPerSecond;
 
         /// <summary>
         /// Reads the unit from the current UnitName. Setting stores the number in the Velocity's
@@ -40,8 +40,8 @@ namespace BallisticCalculator
             InitializeComponent();
             string[] units = new string[] 
             { 
-                Velocity.UnitToName( Velocity.Unit.feetPerSecond ),
-                Velocity.UnitToName( Velocity.Unit.metersPerSecond ),
+                Velocity.UnitToName( Velocity.Unit.FeetPerSecond ),
+                Velocity.UnitToName( Velocity.Unit.MetersPerSecond ),
                 Velocity.UnitToName( Velocity.Unit.MPH ),
                 Velocity.UnitToName( Velocity.Unit.KPH )
             };

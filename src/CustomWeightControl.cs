@@ -35,9 +35,9 @@ namespace BallisticCalculator
         {
             // Setting Value first makes grain the starting unit, so the first unit switch converts
             // from grain.
-            Value = new Weight( 0.0, Weight.Unit.grain );
+            Value = new Weight( 0.0, Weight.Unit.Grain );
             InitializeComponent();
-            string[] units = new string[] { Weight.UnitToName( Weight.Unit.grain ), Weight.UnitToName( Weight.Unit.gram ) };
+            string[] units = new string[] { Weight.UnitToName( Weight.Unit.Grain ), Weight.UnitToName( Weight.Unit.Gram ) };
             Units = units;
         }
 

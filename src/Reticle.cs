@@ -52,7 +52,7 @@ namespace BallisticCalculator
             mX = x;
             mY = y;
             // MIL per image pixel. 10 MIL over 200 pixels gives 0.05. pixelRes must be nonzero.
-            mRes = angleRes.Get( Angle.Unit.MIL ) / pixelRes;
+            mRes = angleRes.Get( Angle.Unit.Mil ) / pixelRes;
             mImage = image;
         }
 
@@ -60,14 +60,14 @@ namespace BallisticCalculator
         {
             // Rounds to the nearest whole pixel, so a round trip through PositionToAngle may not
             // return the same angle.
-            x = mX + (int)Math.Round( ax.Get( Angle.Unit.MIL ) / ( mRes / mFactor ) );
-            y = mY + (int)Math.Round( ay.Get( Angle.Unit.MIL ) / ( mRes / mFactor ) );
+            x = mX + (int)Math.Round( ax.Get( Angle.Unit.Mil ) / ( mRes / mFactor ) );
+            y = mY + (int)Math.Round( ay.Get( Angle.Unit.Mil ) / ( mRes / mFactor ) );
         }
 
         public void PositionToAngle( int x, int y, out Angle ax, out Angle ay )
         {
-            ax = new Angle( ( x - mX ) * ( mRes / mFactor ), Angle.Unit.MIL );
-            ay = new Angle( ( y - mY ) * ( mRes / mFactor ), Angle.Unit.MIL );
+            ax = new Angle( ( x - mX ) * ( mRes / mFactor ), Angle.Unit.Mil );
+            ay = new Angle( ( y - mY ) * ( mRes / mFactor ), Angle.Unit.Mil );
         }
 
         internal void AddBDC( int bdc )
@@ -84,7 +84,7 @@ namespace BallisticCalculator
         {
             // The sign is flipped relative to PositionToAngle. A mark 100 pixels below center at
             // 0.05 MIL per pixel gives -5 MIL.
-            return new Angle( -( mBDC[ index ] - mY ) * ( mRes / mFactor ), Angle.Unit.MIL );
+            return new Angle( -( mBDC[ index ] - mY ) * ( mRes / mFactor ), Angle.Unit.Mil );
         }
 
         public int X

@@ -38,7 +38,7 @@ namespace BallisticCalculator
                 {
                     xml.Load( reader );
                 }
-                Angle.Unit angleUnit = Angle.Unit.MIL;
+                Angle.Unit angleUnit = Angle.Unit.Mil;
                 if ( xml.DocumentElement.Name == "reticle" )
                 {
                     if ( xml.DocumentElement.Attributes[ "name" ] != null )

@@ -25,12 +25,12 @@ namespace BallisticCalculator
     {
         private static SightHeight[] mHeights = 
         { 
-            new SightHeight( ".22 LR Iron Sight", 0.5, Distance.Unit.inch ),
-            new SightHeight( ".22 LR Optics", 1.5, Distance.Unit.inch ),
-            new SightHeight( "AR-15 A2 Iron Sight", 2.5, Distance.Unit.inch ),
-            new SightHeight( "AR-15 ACOG Charging Handle", 3.5, Distance.Unit.inch ),
-            new SightHeight( "AK Iron Sight", 5.0, Distance.Unit.centimeter ),
-            new SightHeight( "AK Optics", 8.0, Distance.Unit.centimeter ),
+            new SightHeight( ".22 LR Iron Sight", 0.5, Distance.Unit.Inch ),
+            new SightHeight( ".22 LR Optics", 1.5, Distance.Unit.Inch ),
+            new SightHeight( "AR-15 A2 Iron Sight", 2.5, Distance.Unit.Inch ),
+            new SightHeight( "AR-15 ACOG Charging Handle", 3.5, Distance.Unit.Inch ),
+            new SightHeight( "AK Iron Sight", 5.0, Distance.Unit.Centimeter ),
+            new SightHeight( "AK Optics", 8.0, Distance.Unit.Centimeter ),
         };
 
         /// <summary>

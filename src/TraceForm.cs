@@ -765,7 +765,7 @@ namespace BallisticCalculator
       this.dstanceBarrelLength.Name = "dstanceBarrelLength";
       this.dstanceBarrelLength.Size = new System.Drawing.Size(284, 22);
       this.dstanceBarrelLength.TabIndex = 12;
-      this.dstanceBarrelLength.Unit = MathEx.ExternalBallistic.Units.Distance.Unit.In;
+      this.dstanceBarrelLength.Unit = MathEx.ExternalBallistic.Units.Distance.Unit.Inch;
       this.dstanceBarrelLength.UnitName = "in";
       // 
       // label5
@@ -783,7 +783,7 @@ namespace BallisticCalculator
       this.velocityBullet.Name = "velocityBullet";
       this.velocityBullet.Size = new System.Drawing.Size(284, 22);
       this.velocityBullet.TabIndex = 11;
-      this.velocityBullet.Unit = MathEx.ExternalBallistic.Units.Velocity.Unit.FPS;
+      this.velocityBullet.Unit = MathEx.ExternalBallistic.Units.Velocity.Unit.FeetPerSecond;
       this.velocityBullet.UnitName = "ft/s";
       // 
       // comboBoxBulletType
@@ -988,7 +988,7 @@ namespace BallisticCalculator
       this.distanceZeroDistance.Name = "distanceZeroDistance";
       this.distanceZeroDistance.Size = new System.Drawing.Size(283, 22);
       this.distanceZeroDistance.TabIndex = 1;
-      this.distanceZeroDistance.Unit = MathEx.ExternalBallistic.Units.Distance.Unit.Yd;
+      this.distanceZeroDistance.Unit = MathEx.ExternalBallistic.Units.Distance.Unit.Yard;
       this.distanceZeroDistance.UnitName = "yd";
       // 
       // distanceSightHeight
@@ -997,7 +997,7 @@ namespace BallisticCalculator
       this.distanceSightHeight.Name = "distanceSightHeight";
       this.distanceSightHeight.Size = new System.Drawing.Size(283, 22);
       this.distanceSightHeight.TabIndex = 0;
-      this.distanceSightHeight.Unit = MathEx.ExternalBallistic.Units.Distance.Unit.In;
+      this.distanceSightHeight.Unit = MathEx.ExternalBallistic.Units.Distance.Unit.Inch;
       this.distanceSightHeight.UnitName = "in";
       // 
       // velocityZeroVelocity
@@ -1007,7 +1007,7 @@ namespace BallisticCalculator
       this.velocityZeroVelocity.Name = "velocityZeroVelocity";
       this.velocityZeroVelocity.Size = new System.Drawing.Size(284, 22);
       this.velocityZeroVelocity.TabIndex = 5;
-      this.velocityZeroVelocity.Unit = MathEx.ExternalBallistic.Units.Velocity.Unit.FPS;
+      this.velocityZeroVelocity.Unit = MathEx.ExternalBallistic.Units.Velocity.Unit.FeetPerSecond;
       this.velocityZeroVelocity.UnitName = "ft/s";
       // 
       // tabPageSpinDrift
@@ -1114,7 +1114,7 @@ namespace BallisticCalculator
       this.distanceSpinRiflingTwist.Name = "distanceSpinRiflingTwist";
       this.distanceSpinRiflingTwist.Size = new System.Drawing.Size(244, 22);
       this.distanceSpinRiflingTwist.TabIndex = 3;
-      this.distanceSpinRiflingTwist.Unit = MathEx.ExternalBallistic.Units.Distance.Unit.In;
+      this.distanceSpinRiflingTwist.Unit = MathEx.ExternalBallistic.Units.Distance.Unit.Inch;
       this.distanceSpinRiflingTwist.UnitName = "in";
       // 
       // distanceSpinBulletLength
@@ -1123,7 +1123,7 @@ namespace BallisticCalculator
       this.distanceSpinBulletLength.Name = "distanceSpinBulletLength";
       this.distanceSpinBulletLength.Size = new System.Drawing.Size(244, 22);
       this.distanceSpinBulletLength.TabIndex = 2;
-      this.distanceSpinBulletLength.Unit = MathEx.ExternalBallistic.Units.Distance.Unit.In;
+      this.distanceSpinBulletLength.Unit = MathEx.ExternalBallistic.Units.Distance.Unit.Inch;
       this.distanceSpinBulletLength.UnitName = "in";
       // 
       // distanceSpinBulletDiameter
@@ -1132,7 +1132,7 @@ namespace BallisticCalculator
       this.distanceSpinBulletDiameter.Name = "distanceSpinBulletDiameter";
       this.distanceSpinBulletDiameter.Size = new System.Drawing.Size(244, 22);
       this.distanceSpinBulletDiameter.TabIndex = 1;
-      this.distanceSpinBulletDiameter.Unit = MathEx.ExternalBallistic.Units.Distance.Unit.In;
+      this.distanceSpinBulletDiameter.Unit = MathEx.ExternalBallistic.Units.Distance.Unit.Inch;
       this.distanceSpinBulletDiameter.UnitName = "in";
       // 
       // tabPageAtmo
@@ -1301,7 +1301,7 @@ namespace BallisticCalculator
       this.distanceAltAtmo.Name = "distanceAltAtmo";
       this.distanceAltAtmo.Size = new System.Drawing.Size(244, 22);
       this.distanceAltAtmo.TabIndex = 0;
-      this.distanceAltAtmo.Unit = MathEx.ExternalBallistic.Units.Distance.Unit.Ft;
+      this.distanceAltAtmo.Unit = MathEx.ExternalBallistic.Units.Distance.Unit.Feet;
       this.distanceAltAtmo.UnitName = "ft";
       // 
       // tabPageParams
@@ -1361,7 +1361,7 @@ namespace BallisticCalculator
       this.distanceStep.Name = "distanceStep";
       this.distanceStep.Size = new System.Drawing.Size(244, 22);
       this.distanceStep.TabIndex = 1;
-      this.distanceStep.Unit = MathEx.ExternalBallistic.Units.Distance.Unit.Yd;
+      this.distanceStep.Unit = MathEx.ExternalBallistic.Units.Distance.Unit.Yard;
       this.distanceStep.UnitName = "yd";
       // 
       // distanceMax
@@ -1370,7 +1370,7 @@ namespace BallisticCalculator
       this.distanceMax.Name = "distanceMax";
       this.distanceMax.Size = new System.Drawing.Size(244, 22);
       this.distanceMax.TabIndex = 0;
-      this.distanceMax.Unit = MathEx.ExternalBallistic.Units.Distance.Unit.Yd;
+      this.distanceMax.Unit = MathEx.ExternalBallistic.Units.Distance.Unit.Yard;
       this.distanceMax.UnitName = "yd";
       // 
       // tabControlResult
@@ -1399,7 +1399,7 @@ namespace BallisticCalculator
       // 
       // ballisticInfoListControl
       // 
-      this.ballisticInfoListControl.AngleUnit = MathEx.ExternalBallistic.Units.Angle.Unit.ClickMilDot;
+      this.ballisticInfoListControl.AngleUnit = MathEx.ExternalBallistic.Units.Angle.Unit.MilDot;
       this.ballisticInfoListControl.Dock = System.Windows.Forms.DockStyle.Fill;
       this.ballisticInfoListControl.Imperial = true;
       this.ballisticInfoListControl.Location = new System.Drawing.Point(3, 3);
@@ -1420,7 +1420,7 @@ namespace BallisticCalculator
       // 
       // chartControl
       // 
-      this.chartControl.AngleUnit = MathEx.ExternalBallistic.Units.Angle.Unit.MoA;
+      this.chartControl.AngleUnit = MathEx.ExternalBallistic.Units.Angle.Unit.MOA;
       this.chartControl.Display = BallisticCalculator.ChartControl.DisplayInfo.Path;
       this.chartControl.Dock = System.Windows.Forms.DockStyle.Fill;
       this.chartControl.Imperial = true;
@@ -1637,7 +1637,7 @@ namespace BallisticCalculator
       this.distanceShot.Name = "distanceShot";
       this.distanceShot.Size = new System.Drawing.Size(244, 22);
       this.distanceShot.TabIndex = 8;
-      this.distanceShot.Unit = MathEx.ExternalBallistic.Units.Distance.Unit.Yd;
+      this.distanceShot.Unit = MathEx.ExternalBallistic.Units.Distance.Unit.Yard;
       this.distanceShot.UnitName = "yd";
       this.distanceShot.ValueChanged += new BallisticCalculator.CustomControlValue.ValueChangedDelegate(this.distanceShot_ValueChanged);
       // 
@@ -1795,20 +1795,20 @@ namespace BallisticCalculator
       textBoxBC.Text = "0";
       comboBoxDragTable.SelectedIndex = comboBoxDragTable.Items.IndexOf("G1");
       weightBullet.Value = new Weight(0, imperial ? Weight.Unit.Grain : Weight.Unit.Gram);
-      velocityBullet.Value = new Velocity(0, imperial ? Velocity.Unit.FPS : Velocity.Unit.MPS);
-      dstanceBarrelLength.Value = new Distance(0, imperial ? Distance.Unit.In : Distance.Unit.Mm);
-      distanceSightHeight.Value = new Distance(imperial ? 1.5 : 38, imperial ? Distance.Unit.In : Distance.Unit.Mm);
-      distanceZeroDistance.Value = new Distance(100, imperial ? Distance.Unit.Yd : Distance.Unit.M);
+      velocityBullet.Value = new Velocity(0, imperial ? Velocity.Unit.FeetPerSecond : Velocity.Unit.MetersPerSecond);
+      dstanceBarrelLength.Value = new Distance(0, imperial ? Distance.Unit.Inch : Distance.Unit.MilliMeter);
+      distanceSightHeight.Value = new Distance(imperial ? 1.5 : 38, imperial ? Distance.Unit.Inch : Distance.Unit.MilliMeter);
+      distanceZeroDistance.Value = new Distance(100, imperial ? Distance.Unit.Yard : Distance.Unit.Meter);
       textBoxZeroBC.Text = "0";
       comboBoxZeroDragTable.SelectedIndex = comboBoxZeroDragTable.Items.IndexOf("G1");
-      velocityZeroVelocity.Value = new Velocity(0, imperial ? Velocity.Unit.FPS : Velocity.Unit.MPS);
-      this.distanceSpinBulletDiameter.Value = new Distance(0, imperial ? Distance.Unit.In : Distance.Unit.Mm); 
-      this.distanceSpinBulletLength.Value = new Distance(0, imperial ? Distance.Unit.In : Distance.Unit.Mm);
-      this.distanceSpinRiflingTwist.Value = new Distance(0, imperial ? Distance.Unit.In : Distance.Unit.Mm);
+      velocityZeroVelocity.Value = new Velocity(0, imperial ? Velocity.Unit.FeetPerSecond : Velocity.Unit.MetersPerSecond);
+      this.distanceSpinBulletDiameter.Value = new Distance(0, imperial ? Distance.Unit.Inch : Distance.Unit.MilliMeter); 
+      this.distanceSpinBulletLength.Value = new Distance(0, imperial ? Distance.Unit.Inch : Distance.Unit.MilliMeter);
+      this.distanceSpinRiflingTwist.Value = new Distance(0, imperial ? Distance.Unit.Inch : Distance.Unit.MilliMeter);
       // SetDefaultAtmosphere reads mImperial, so it must run after mImperial is assigned above.
       SetDefaultAtmosphere();
-      distanceMax.Value = new Distance(1000, imperial ? Distance.Unit.Yd : Distance.Unit.M);
-      distanceStep.Value = new Distance(25, imperial ? Distance.Unit.Yd : Distance.Unit.M);
+      distanceMax.Value = new Distance(1000, imperial ? Distance.Unit.Yard : Distance.Unit.Meter);
+      distanceStep.Value = new Distance(25, imperial ? Distance.Unit.Yard : Distance.Unit.Meter);
       angleShot.Value = new Angle(0, Angle.Unit.Degree);
       ballisticInfoListControl.Imperial = imperial;
       chartControl.Imperial = imperial;
@@ -1851,11 +1851,11 @@ namespace BallisticCalculator
     void SetDefaultAtmosphere()
     {
       AtmosphereInfo ai = new AtmosphereInfo();
-      distanceAltAtmo.Value = ai.Altitude.ToUnit(mImperial ? Distance.Unit.Ft : Distance.Unit.M);
+      distanceAltAtmo.Value = ai.Altitude.ToUnit(mImperial ? Distance.Unit.Feet : Distance.Unit.Meter);
       temperatureAtmo.Value = ai.Temperature.ToUnit(mImperial ? Temperature.Unit.F : Temperature.Unit.C);
       pressureAtmo.Value = ai.Pressure.ToUnit(mImperial ? Pressure.Unit.InHg : Pressure.Unit.MmHg);
       textBoxHumidity.Text = "78";
-      velocityWind.Value = new Velocity(0, mImperial ? Velocity.Unit.MPH : Velocity.Unit.MPS);
+      velocityWind.Value = new Velocity(0, mImperial ? Velocity.Unit.MPH : Velocity.Unit.MetersPerSecond);
       angleWind.Value = new Angle(0, Angle.Unit.Degree);
     }
 
@@ -1871,14 +1871,14 @@ namespace BallisticCalculator
       imperialToolStripMenuItem.Checked = ballisticInfoListControl.Imperial;
       imperialToolStripMenuItem.Enabled = !ballisticInfoListControl.Imperial;
 
-      mOAToolStripMenuItem.Checked = ballisticInfoListControl.AngleUnit == Angle.Unit.MoA;
-      milDotToolStripMenuItem.Checked = ballisticInfoListControl.AngleUnit == Angle.Unit.ClickMilDot;
-      milToolStripMenuItem.Checked = ballisticInfoListControl.AngleUnit == Angle.Unit.ClickMil;
-      aMilToolStripMenuItem.Checked = ballisticInfoListControl.AngleUnit == Angle.Unit.ClickAmil;
-      mOAToolStripMenuItem.Enabled = ballisticInfoListControl.AngleUnit != Angle.Unit.MoA;
-      milDotToolStripMenuItem.Enabled = ballisticInfoListControl.AngleUnit != Angle.Unit.ClickMilDot;
-      milToolStripMenuItem.Enabled = ballisticInfoListControl.AngleUnit != Angle.Unit.ClickMil;
-      aMilToolStripMenuItem.Enabled = ballisticInfoListControl.AngleUnit != Angle.Unit.ClickAmil;
+      mOAToolStripMenuItem.Checked = ballisticInfoListControl.AngleUnit == Angle.Unit.MOA;
+      milDotToolStripMenuItem.Checked = ballisticInfoListControl.AngleUnit == Angle.Unit.MilDot;
+      milToolStripMenuItem.Checked = ballisticInfoListControl.AngleUnit == Angle.Unit.Mil;
+      aMilToolStripMenuItem.Checked = ballisticInfoListControl.AngleUnit == Angle.Unit.AMil;
+      mOAToolStripMenuItem.Enabled = ballisticInfoListControl.AngleUnit != Angle.Unit.MOA;
+      milDotToolStripMenuItem.Enabled = ballisticInfoListControl.AngleUnit != Angle.Unit.MilDot;
+      milToolStripMenuItem.Enabled = ballisticInfoListControl.AngleUnit != Angle.Unit.Mil;
+      aMilToolStripMenuItem.Enabled = ballisticInfoListControl.AngleUnit != Angle.Unit.AMil;
 
       // Copy needs a selection; copy all, CSV export and compare need a computed table.
       copyToolStripMenuItem.Enabled = ballisticInfoListControl.CanCopy();
@@ -1923,26 +1923,26 @@ namespace BallisticCalculator
 
     private void mOAToolStripMenuItem_Click(object sender, EventArgs e)
     {
-      ballisticInfoListControl.AngleUnit = Angle.Unit.MoA;
-      chartControl.AngleUnit = Angle.Unit.MoA;
+      ballisticInfoListControl.AngleUnit = Angle.Unit.MOA;
+      chartControl.AngleUnit = Angle.Unit.MOA;
     }
 
     private void milDotToolStripMenuItem_Click(object sender, EventArgs e)
     {
-      ballisticInfoListControl.AngleUnit = Angle.Unit.ClickMilDot;
-      chartControl.AngleUnit = Angle.Unit.ClickMilDot;
+      ballisticInfoListControl.AngleUnit = Angle.Unit.MilDot;
+      chartControl.AngleUnit = Angle.Unit.MilDot;
     }
 
     private void milToolStripMenuItem_Click(object sender, EventArgs e)
     {
-      ballisticInfoListControl.AngleUnit = Angle.Unit.ClickMil;
-      chartControl.AngleUnit = Angle.Unit.ClickMil;
+      ballisticInfoListControl.AngleUnit = Angle.Unit.Mil;
+      chartControl.AngleUnit = Angle.Unit.Mil;
     }
 
     private void aMilToolStripMenuItem_Click(object sender, EventArgs e)
     {
-      ballisticInfoListControl.AngleUnit = Angle.Unit.ClickAmil;
-      chartControl.AngleUnit = Angle.Unit.ClickAmil;
+      ballisticInfoListControl.AngleUnit = Angle.Unit.AMil;
+      chartControl.AngleUnit = Angle.Unit.AMil;
     }
 
     private void copyToolStripMenuItem_Click(object sender, EventArgs e)
@@ -2091,7 +2091,7 @@ namespace BallisticCalculator
         return;
       }
       DragTable dt = DragTableFactory.NameToDragTable(this.comboBoxDragTable.Items[this.comboBoxDragTable.SelectedIndex] as string);
-      if (velocityBullet.Value.Get(Velocity.Unit.FPS) <= 0)
+      if (velocityBullet.Value.Get(Velocity.Unit.FeetPerSecond) <= 0)
       {
         MessageBox.Show("Bullet velocity can't be zero or negative");
         return;
@@ -2111,7 +2111,7 @@ namespace BallisticCalculator
           return;
         }
         dt = DragTableFactory.NameToDragTable(this.comboBoxZeroDragTable.Items[this.comboBoxZeroDragTable.SelectedIndex] as string);
-        if (velocityZeroVelocity.Value.Get(Velocity.Unit.FPS) <= 0)
+        if (velocityZeroVelocity.Value.Get(Velocity.Unit.FeetPerSecond) <= 0)
         {
           MessageBox.Show("Bullet velocity can't be zero or negative");
           return;
@@ -2154,10 +2154,10 @@ namespace BallisticCalculator
         // Table units follow the unit the user chose for max distance, not the form's initial
         // imperial flag. The chart and reticle then copy the table's setting, so all three views
         // agree.
-        if (shotInfo.MaxDistance.SetUnit == MathEx.ExternalBallistic.Units.Distance.Unit.Ft ||
-          shotInfo.MaxDistance.SetUnit == MathEx.ExternalBallistic.Units.Distance.Unit.In ||
-          shotInfo.MaxDistance.SetUnit == MathEx.ExternalBallistic.Units.Distance.Unit.Yd ||
-          shotInfo.MaxDistance.SetUnit == MathEx.ExternalBallistic.Units.Distance.Unit.Mi)
+        if (shotInfo.MaxDistance.SetUnit == MathEx.ExternalBallistic.Units.Distance.Unit.Feet ||
+          shotInfo.MaxDistance.SetUnit == MathEx.ExternalBallistic.Units.Distance.Unit.Inch ||
+          shotInfo.MaxDistance.SetUnit == MathEx.ExternalBallistic.Units.Distance.Unit.Yard ||
+          shotInfo.MaxDistance.SetUnit == MathEx.ExternalBallistic.Units.Distance.Unit.Mile)
         {//imperial distances
           ballisticInfoListControl.Imperial = true;
         }
@@ -2172,7 +2172,7 @@ namespace BallisticCalculator
         reticleControl.Imperial = ballisticInfoListControl.Imperial;
         // The reticle zero is always passed in yards, whatever unit the zero distance was entered
         // in.
-        this.reticleControl.Zero = shotInfo.Zero.ZeroDistance.Get(Distance.Unit.Yd);
+        this.reticleControl.Zero = shotInfo.Zero.ZeroDistance.Get(Distance.Unit.Yard);
         this.chartControl.SetData(0, this.textBoxName.Text, bic);
         // A second, short trace is computed for the reticle: 50 units at a 0.1 step in the same
         // units, e.g. 50 yd / 0.1 yd gives about 500 points. The main table uses the coarse step,
