@@ -29,6 +29,14 @@ namespace BallisticCalculator
         private void InitializeComponent()
         {
             this.listViewData = new System.Windows.Forms.ListView();
+            this.components = new System.ComponentModel.Container();
+            this.contextMenuStrip = new System.Windows.Forms.ContextMenuStrip(this.components);
+            this.imperialToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.metricToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.anglesMOAToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.anglesMDotToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.anglesMilToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.anglesAMilToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.columnHeader10 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader11 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader12 = new System.Windows.Forms.ColumnHeader();
@@ -39,10 +47,12 @@ namespace BallisticCalculator
             this.columnHeader18 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader19 = new System.Windows.Forms.ColumnHeader();
             this.columnHeader20 = new System.Windows.Forms.ColumnHeader();
+            this.contextMenuStrip.SuspendLayout();
             this.SuspendLayout();
             // 
             // listViewData
             // 
+            this.listViewData.ContextMenuStrip = this.contextMenuStrip;
             this.listViewData.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.listViewData.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
             this.columnHeader10,
@@ -126,6 +136,53 @@ namespace BallisticCalculator
             this.columnHeader20.Text = "Flight Time";
             this.columnHeader20.Width = 100;
             // 
+            // contextMenuStrip
+            // 
+            this.contextMenuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.imperialToolStripMenuItem,
+            this.metricToolStripMenuItem,
+            this.anglesMOAToolStripMenuItem,
+            this.anglesMDotToolStripMenuItem,
+            this.anglesMilToolStripMenuItem,
+            this.anglesAMilToolStripMenuItem});
+            this.contextMenuStrip.Name = "contextMenuStrip";
+            // 
+            // imperialToolStripMenuItem
+            // 
+            this.imperialToolStripMenuItem.Name = "imperialToolStripMenuItem";
+            this.imperialToolStripMenuItem.Text = "Imperial";
+            this.imperialToolStripMenuItem.Click += new System.EventHandler(this.imperialToolStripMenuItem_Click);
+            // 
+            // metricToolStripMenuItem
+            // 
+            this.metricToolStripMenuItem.Name = "metricToolStripMenuItem";
+            this.metricToolStripMenuItem.Text = "Metric";
+            this.metricToolStripMenuItem.Click += new System.EventHandler(this.metricToolStripMenuItem_Click);
+            // 
+            // anglesMOAToolStripMenuItem
+            // 
+            this.anglesMOAToolStripMenuItem.Name = "anglesMOAToolStripMenuItem";
+            this.anglesMOAToolStripMenuItem.Text = "MOA";
+            this.anglesMOAToolStripMenuItem.Click += new System.EventHandler(this.anglesMOAToolStripMenuItem_Click);
+            // 
+            // anglesMDotToolStripMenuItem
+            // 
+            this.anglesMDotToolStripMenuItem.Name = "anglesMDotToolStripMenuItem";
+            this.anglesMDotToolStripMenuItem.Text = "MilDot";
+            this.anglesMDotToolStripMenuItem.Click += new System.EventHandler(this.anglesMDotToolStripMenuItem_Click);
+            // 
+            // anglesMilToolStripMenuItem
+            // 
+            this.anglesMilToolStripMenuItem.Name = "anglesMilToolStripMenuItem";
+            this.anglesMilToolStripMenuItem.Text = "Mil";
+            this.anglesMilToolStripMenuItem.Click += new System.EventHandler(this.anglesMilToolStripMenuItem_Click);
+            // 
+            // anglesAMilToolStripMenuItem
+            // 
+            this.anglesAMilToolStripMenuItem.Name = "anglesAMilToolStripMenuItem";
+            this.anglesAMilToolStripMenuItem.Text = "AMil";
+            this.anglesAMilToolStripMenuItem.Click += new System.EventHandler(this.anglesAMilToolStripMenuItem_Click);
+            // 
             // BallisticInfoListControl
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
@@ -133,6 +190,7 @@ namespace BallisticCalculator
             this.Controls.Add(this.listViewData);
             this.Name = "BallisticInfoListControl";
             this.Size = new System.Drawing.Size(1016, 386);
+            this.contextMenuStrip.ResumeLayout(false);
             this.ResumeLayout(false);
 
         }
@@ -150,5 +208,12 @@ namespace BallisticCalculator
         private System.Windows.Forms.ColumnHeader columnHeader18;
         private System.Windows.Forms.ColumnHeader columnHeader19;
         private System.Windows.Forms.ColumnHeader columnHeader20;
+        private System.Windows.Forms.ContextMenuStrip contextMenuStrip;
+        private System.Windows.Forms.ToolStripMenuItem imperialToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem metricToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem anglesMOAToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem anglesMDotToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem anglesMilToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem anglesAMilToolStripMenuItem;
     }
 }

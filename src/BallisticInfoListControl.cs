@@ -2,6 +2,7 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 using MathEx.ExternalBallistic;
+using Units = MathEx.ExternalBallistic.Units;
 
 namespace BallisticCalculator
 {

@@ -9,7 +9,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using ZedGraph;
 
 using MathEx.ExternalBallistic;
 using MathEx.ExternalBallistic.Units;
