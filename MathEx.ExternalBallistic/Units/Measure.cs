@@ -80,6 +80,12 @@ namespace MathEx.ExternalBallistic.Units
 
         public static double Convert(double value, TUnit from, TUnit to)
         {
+            // The same unit gives the number back untouched, free of rounding through the base
+            // unit (59 °F must not come back as 59.0000000000001 °F).
+            if (EqualityComparer<TUnit>.Default.Equals(from, to))
+            {
+                return value;
+            }
             UnitAttribute a = mUnits[from];
             UnitAttribute b = mUnits[to];
             return (value + a.Offset) * a.Factor / b.Factor - b.Offset;

@@ -13,6 +13,7 @@ namespace BallisticCalculator.Tests
             Assert.Equal(6.479891, Weight.Convert(100, Weight.Unit.Grain, Weight.Unit.Gram), 9);
             Assert.Equal(1.3558179, new Energy(1, Energy.Unit.FootPounds).Get(Energy.Unit.Joules), 6);
             Assert.Equal(15, new Temperature(59, Temperature.Unit.F).Get(Temperature.Unit.C), 9);
+            Assert.Equal(59.0, new Temperature(59, Temperature.Unit.F).ToUnit(Temperature.Unit.F).Get(Temperature.Unit.F));
             Assert.Equal(760, new Pressure(29.921, Pressure.Unit.InHg).Get(Pressure.Unit.MmHg), 1);
             Assert.Equal(60, new Angle(1, Angle.Unit.Degree).Get(Angle.Unit.MOA), 9);
             Assert.Equal(6400, new Angle(360, Angle.Unit.Degree).Get(Angle.Unit.MilDot), 9);
