@@ -40,7 +40,9 @@ namespace BallisticCalculator
             }
             set
             {
-                textBoxValue.Text = value.ToString(CultureInfo.InvariantCulture);
+                // Twelve significant digits keep the number and drop the noise of unit
+                // conversions: 59 °F shows as 15 °C, not 15.0000000000001.
+                textBoxValue.Text = value.ToString("G12", CultureInfo.InvariantCulture);
             }
         }
 

@@ -75,7 +75,7 @@ namespace BallisticCalculator.Tests
             Assert.Equal(38, Ui.Get<CustomDistanceControl>(trace, "distanceSightHeight").Value.Get(Distance.Unit.MilliMeter));
             Assert.Equal(Distance.Unit.Meter, Ui.Get<CustomDistanceControl>(trace, "distanceZeroDistance").Value.SetUnit);
             Assert.Equal(1000, Ui.Get<CustomDistanceControl>(trace, "distanceMax").Value.Get(Distance.Unit.Meter));
-            Assert.Equal(15, Ui.Get<CustomTemperatureControl>(trace, "temperatureAtmo").Value.Get(Temperature.Unit.C), 6);
+            Assert.Equal(15, Ui.Get<CustomTemperatureControl>(trace, "temperatureAtmo").Value.Get(Temperature.Unit.C));
             Assert.Equal("mmHg", Ui.Get<CustomPressureControl>(trace, "pressureAtmo").UnitName);
             Assert.Equal("FMJ", Ui.Get<ComboBox>(trace, "comboBoxBulletType").Text);
             Assert.Equal("G1", Ui.Get<ComboBox>(trace, "comboBoxDragTable").Text);
