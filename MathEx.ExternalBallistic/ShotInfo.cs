@@ -4,13 +4,13 @@ namespace MathEx.ExternalBallistic
 {
     /// <summary>
     /// Everything one trajectory is calculated from. The table runs from 0 to MaxDistance in
-    /// Step increments, both unset at first. A null drift leaves spin drift out.
+    /// Step increments, both unset at first. A null drift leaves spin drift out. The name is
+    /// not used by the calculation.
     /// </summary>
     public class ShotInfo
     {
         public ShotInfo(string name, AmmoInfo ammo, ZeroInfo zero, AtmosphereInfo atmosphere, WindInfo wind, Angle shotAngle, DriftInfo drift)
         {
-            Name = name;
             Ammo = ammo;
             Zero = zero;
             Atmosphere = atmosphere;
@@ -18,8 +18,6 @@ namespace MathEx.ExternalBallistic
             ShotAngle = shotAngle;
             Drift = drift;
         }
-
-        internal string Name { get; private set; }
 
         internal AmmoInfo Ammo { get; private set; }
 
