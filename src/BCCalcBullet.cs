@@ -39,7 +39,14 @@ namespace BallisticCalculator
             double formFactor;
             double.TryParse(textBoxFormFactor.Text, NumberStyles.Number, CultureInfo.InvariantCulture, out formFactor);
             double diameter = distanceDiameter.Value.Get(Distance.Unit.Inch);
-            mBC = weightBullet.Value.Get(Weight.Unit.Pounds) / (diameter * diameter) / formFactor;
+            double weight = weightBullet.Value.Get(Weight.Unit.Pounds);
+            double bc = weight / (diameter * diameter) / formFactor;
+            if (!(weight > 0 && diameter > 0 && formFactor > 0) || double.IsInfinity(bc))
+            {
+                MessageBox.Show("The weight, the diameter and the form factor must be positive numbers");
+                return;
+            }
+            mBC = bc;
             DialogResult = DialogResult.Yes;
         }
 

@@ -29,8 +29,9 @@ namespace MathEx.ExternalBallistic.Units
         }
 
         /// <summary>
-        /// Reads a number followed by a unit name, such as "10mil", in the invariant culture.
-        /// Returns false, leaving value and unit as they were, on an unknown unit or a bad number.
+        /// Reads a number followed by a unit name, such as "10mil", in the invariant culture; a bare
+        /// number is read in the unit passed in. Returns false, leaving value and unit as they
+        /// were, on an unknown unit or a bad number.
         /// </summary>
         public static bool TryParse(string text, ref Angle value, ref Unit unit)
         {
@@ -45,6 +46,12 @@ namespace MathEx.ExternalBallistic.Units
                     unit = candidate;
                     return true;
                 }
+            }
+            double bare;
+            if (double.TryParse(text, NumberStyles.Float, CultureInfo.InvariantCulture, out bare))
+            {
+                value = new Angle(bare, unit);
+                return true;
             }
             return false;
         }

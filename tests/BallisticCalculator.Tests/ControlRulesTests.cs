@@ -70,7 +70,7 @@ namespace BallisticCalculator.Tests
         }
 
         [Fact]
-        public void BCFromVelocityRefusesImpossibleMeasurements()
+        public void BCDialogsRefuseImpossibleInput()
         {
             using (BCCalcVelocity dialog = new BCCalcVelocity())
             {
@@ -87,6 +87,14 @@ namespace BallisticCalculator.Tests
                 Ui.Click(dialog, "buttonOK_Click");
                 Assert.NotNull(message.Value);
                 Assert.NotEqual(DialogResult.Yes, dialog.DialogResult);
+            }
+            using (BCCalcBullet dialog = new BCCalcBullet())
+            {
+                Ui.Get<CustomWeightControl>(dialog, "weightBullet").Value = new Weight(175, Weight.Unit.Grain);
+                var message = Ui.WhenMessage();
+                Ui.Click(dialog, "buttonOK_Click");
+                Assert.NotEqual(DialogResult.Yes, dialog.DialogResult);
+                Assert.NotNull(message.Value);
             }
 
             TraceForm trace = Ui.Trace();

@@ -37,7 +37,7 @@ namespace BallisticCalculator.Tests
         }
 
         [Fact]
-        public void AngleParsesNumberAndUnitName()
+        public void AngleParsesNumberWithOrWithoutUnitName()
         {
             Angle angle = null;
             Angle.Unit unit = Angle.Unit.Degree;
@@ -47,9 +47,13 @@ namespace BallisticCalculator.Tests
             Assert.True(Angle.TryParse("1.5amil", ref angle, ref unit));
             Assert.Equal(Angle.Unit.AMil, unit);
 
+            Assert.True(Angle.TryParse("10", ref angle, ref unit));
+            Assert.Equal(Angle.Unit.AMil, unit);
+            Assert.Equal(10, angle.Get(Angle.Unit.AMil), 9);
+
             Assert.False(Angle.TryParse("10grad", ref angle, ref unit));
             Assert.False(Angle.TryParse("ten mil", ref angle, ref unit));
-            Assert.Equal(1.5, angle.Get(Angle.Unit.AMil), 9);
+            Assert.Equal(10, angle.Get(Angle.Unit.AMil), 9);
         }
     }
 }
