@@ -497,9 +497,10 @@ namespace BallisticCalculator
 
                 // The file is overwritten, not appended to. ASCII encoding turns any non-ASCII
                 // character, such as one in an angle unit name, into '?'.
-                System.IO.StreamWriter stream = new System.IO.StreamWriter(dlg.FileName, false, Encoding.ASCII);
-                stream.Write(b.ToString());
-                stream.Close();
+                using (System.IO.StreamWriter stream = new System.IO.StreamWriter(dlg.FileName, false, Encoding.ASCII))
+                {
+                    stream.Write(b.ToString());
+                }
             }
         }
     }

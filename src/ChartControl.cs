@@ -374,13 +374,13 @@ namespace BallisticCalculator
                 }
                 LineItem curve = zedGraphControl.GraphPane.AddCurve(mNames[d], graphData, color,SymbolType.Circle);
                 curve.IsVisible = true;
-
-                zedGraphControl.AxisChange();
-                // Restoring the scale after a refill drops any zoom the user had, so the new data
-                // is shown in full.
-                zedGraphControl.RestoreScale(zedGraphControl.GraphPane);
-                zedGraphControl.Invalidate();
             }
+
+            zedGraphControl.AxisChange();
+            // Restoring the scale after a refill drops any zoom the user had, so the new data
+            // is shown in full, and a chart whose last curve was removed is redrawn empty.
+            zedGraphControl.RestoreScale(zedGraphControl.GraphPane);
+            zedGraphControl.Invalidate();
         }
 
         public void ZoomAll()

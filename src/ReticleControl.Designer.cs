@@ -29,6 +29,12 @@ namespace BallisticCalculator
             {
                 components.Dispose();
             }
+            if (disposing)
+            {
+                mFont.Dispose();
+                mRedBrush.Dispose();
+                mWhiteBrush.Dispose();
+            }
             base.Dispose(disposing);
         }
 
@@ -378,9 +384,11 @@ namespace BallisticCalculator
         {
             const int cDest = 500;
             System.Drawing.Bitmap bm = new System.Drawing.Bitmap(cDest, cDest);
-            System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bm);
-            PaintEventArgs e = new PaintEventArgs(g, new System.Drawing.Rectangle(0, 0, cDest, cDest));
-            this.OnPaint(e);
+            using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bm))
+            {
+                PaintEventArgs e = new PaintEventArgs(g, new System.Drawing.Rectangle(0, 0, cDest, cDest));
+                this.OnPaint(e);
+            }
             return bm;
         }
 

@@ -1828,9 +1828,11 @@ namespace BallisticCalculator
       // Enabled states are not stored in the file, so they are recomputed from the restored "same
       // ammo" checkbox.
       HandleZeroAmmoCheckBox();
-      // The table control's Imperial setting is restored through its saved properties. The chart
-      // and reticle are aligned to it because they are not registered with the save controller.
+      // The table control's Imperial setting and angle unit are restored through its saved
+      // properties. The chart and reticle are aligned to them because they are not registered with
+      // the save controller.
       chartControl.Imperial = ballisticInfoListControl.Imperial;
+      chartControl.AngleUnit = ballisticInfoListControl.AngleUnit;
       reticleControl.Imperial = ballisticInfoListControl.Imperial;
     }
 
@@ -2053,8 +2055,14 @@ namespace BallisticCalculator
     private void buttonSaveAmmo_Click(object sender, EventArgs e)
     {
       // The BC text is parsed with the invariant culture, as it is everywhere else on this form.
+      double bc;
+      if (!double.TryParse(textBoxBC.Text, NumberStyles.Number, CultureInfo.InvariantCulture, out bc))
+      {
+        MessageBox.Show("Can't recognize ballstic coefficient");
+        return;
+      }
       AmmoInfoEx ammo = new AmmoInfoEx(textBoxSource.Text, textBoxName.Text, comboBoxCaliber.Text, comboBoxBulletType.Text, weightBullet.Value,
-        DragTableFactory.NameToDragTable(comboBoxDragTable.Text), double.Parse(textBoxBC.Text, NumberStyles.Number, CultureInfo.InvariantCulture),
+        DragTableFactory.NameToDragTable(comboBoxDragTable.Text), bc,
         this.velocityBullet.Value, this.dstanceBarrelLength.Value);
       SaveFileDialog fd = new SaveFileDialog();
       fd.Filter = "Ammo Files (*.ammo)|*.ammo|All Files|*.*";

@@ -102,6 +102,10 @@ namespace BallisticCalculator.Tests
             Assert.Equal("0.462", Ui.Get<TextBox>(other, "textBoxBC").Text);
             Assert.Equal("gr", Ui.Get<CustomWeightControl>(other, "weightBullet").UnitName);
             Assert.Equal(2650, Ui.Get<CustomVelocityControl>(other, "velocityBullet").Value.Get(Velocity.Unit.FeetPerSecond));
+            Ui.Get<TextBox>(trace, "textBoxBC").Text = "";
+            var message = Ui.WhenMessage();
+            Ui.Click(trace, "buttonSaveAmmo_Click");
+            Assert.Equal("Can't recognize ballstic coefficient", message.Value);
 
             Ui.WhenModal(dialog =>
             {
@@ -303,6 +307,8 @@ namespace BallisticCalculator.Tests
             Ui.Click(compare, "energyToolStripMenuItem_Click");
             Assert.False(chart.hasData(0));
             Assert.Equal("Energy (J)", Ui.Get<ZedGraphControl>(chart, "zedGraphControl").GraphPane.YAxis.Title.Text);
+            Ui.Click(compare, "removeFourthItemToolStripMenuItem_Click");
+            Assert.True(Ui.Get<ZedGraphControl>(chart, "zedGraphControl").GraphPane.XAxis.Scale.Max < 900);
 
             compare.Close();
             Ui.Click(trace, "addAsSecondToolStripMenuItem_Click");
