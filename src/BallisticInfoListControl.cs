@@ -234,9 +234,9 @@ namespace BallisticCalculator
             {
                 // The view is refilled only when the value actually changes and data is loaded.
                 // Setting it before SetInfo just stores the unit for the next fill.
-                bool b = (mImperial != value);
+                bool changed = (mImperial != value);
                 mImperial = value;
-                if (b && mCollection != null)
+                if (changed && mCollection != null)
                 {
                     Fill();
                 }
@@ -251,9 +251,9 @@ namespace BallisticCalculator
             }
             set
             {
-                bool b = (mAngleUnits != value);
+                bool changed = (mAngleUnits != value);
                 mAngleUnits = value;
-                if (b && mCollection != null)
+                if (changed && mCollection != null)
                 {
                     Fill();
                 }

@@ -78,10 +78,10 @@ namespace BallisticCalculator
                 return;
 
             // determine the range available in range for the given X range
-            int num = 0;
+            int pointCount = 0;
             double min, max;
             // These start values are replaced by the first counted point; they are never used when
-            // num stays 0.
+            // pointCount stays 0.
             double plotMin = double.MaxValue;
             double plotMax = double.MinValue;
 
@@ -149,14 +149,14 @@ namespace BallisticCalculator
                             if (val > plotMax)
                                 plotMax = val;
 
-                            num++;
+                            pointCount++;
                         }
                     }
                 }
             }
 
             // If no point falls inside the visible X range, the Y axis keeps its previous scale.
-            if (num > 0)
+            if (pointCount > 0)
             {
                 // add +10% to max and -10% to min
                 double delta = plotMax - plotMin;
