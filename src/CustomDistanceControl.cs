@@ -88,8 +88,7 @@ namespace BallisticCalculator
 
             set
             {
-                double v = base.Value;
-                base.Value = MathEx.ExternalBallistic.Units.Distance.Convert(v, this.mOldUnit, value);
+                base.Value = MathEx.ExternalBallistic.Units.Distance.Convert(base.Value, this.mOldUnit, value);
                 this.UnitName = MathEx.ExternalBallistic.Units.Distance.UnitToName(value);
                 this.mOldUnit = value;
             }

@@ -38,14 +38,13 @@ namespace BallisticCalculator
         public CustomVelocityControl()
         {
             InitializeComponent();
-            string[] units = new string[] 
+            Units = new string[] 
             { 
                 Velocity.UnitToName( Velocity.Unit.FeetPerSecond ),
                 Velocity.UnitToName( Velocity.Unit.MetersPerSecond ),
                 Velocity.UnitToName( Velocity.Unit.MPH ),
                 Velocity.UnitToName( Velocity.Unit.KPH )
             };
-            Units = units;
         }
 
         public Velocity.Unit Unit
@@ -53,10 +52,9 @@ namespace BallisticCalculator
             get { return mOldUnit; }
             set
             {
-                double currentValue = base.Value;
                 // Keeps the quantity while changing the unit: 1000 feet per second becomes 304.8
                 // meters per second.
-                base.Value = Velocity.Convert( currentValue, mOldUnit, value );
+                base.Value = Velocity.Convert( base.Value, mOldUnit, value );
                 UnitName = Velocity.UnitToName( value );
                 mOldUnit = value;
             }

@@ -37,8 +37,7 @@ namespace BallisticCalculator
             // from grain.
             Value = new Weight( 0.0, Weight.Unit.Grain );
             InitializeComponent();
-            string[] units = new string[] { Weight.UnitToName( Weight.Unit.Grain ), Weight.UnitToName( Weight.Unit.Gram ) };
-            Units = units;
+            Units = new string[] { Weight.UnitToName( Weight.Unit.Grain ), Weight.UnitToName( Weight.Unit.Gram ) };
         }
 
         public Weight.Unit Unit
@@ -46,10 +45,9 @@ namespace BallisticCalculator
             get { return mOldUnit; }
             set
             {
-                double currentValue = base.Value;
                 // Converts the number so the quantity stays the same: 100 grain becomes about 6.48
                 // gram.
-                base.Value = Weight.Convert( currentValue, mOldUnit, value );
+                base.Value = Weight.Convert( base.Value, mOldUnit, value );
                 UnitName = Weight.UnitToName( value );
                 mOldUnit = value;
             }

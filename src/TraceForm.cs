@@ -2022,8 +2022,7 @@ namespace BallisticCalculator
       {
         try
         {
-          AmmoInfoEx ammo = MathEx.ExternalBallistic.AmmoInfoController.Serialization.ReadFileEx(fd.FileName);
-          return ammo;
+          return MathEx.ExternalBallistic.AmmoInfoController.Serialization.ReadFileEx(fd.FileName);
         }
         catch (Exception)
         {
