@@ -24,6 +24,15 @@ namespace BallisticCalculator.Tests
             // Program.Main sets the folder beside the exe; the tests run the program from theirs.
             typeof(Program).GetField("mAppPath", BindingFlags.NonPublic | BindingFlags.Static)
                 .SetValue(null, AppDomain.CurrentDomain.BaseDirectory);
+            // Mono's file dialogs open where the last one was left, as kept in ~/.mono; where that
+            // folder is gone they open on ~/Desktop, and where that is missing too they take no
+            // file. One dialog closed here leaves them on a folder that stays.
+            Ui.WhenModal(dialog => dialog.Close());
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                dialog.InitialDirectory = AppDomain.CurrentDomain.BaseDirectory;
+                dialog.ShowDialog();
+            }
         }
 
         public void Dispose()
